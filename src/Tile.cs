@@ -19,7 +19,7 @@ public class Tile
     /// ignore parameters, so null is accepted for them. A wrong type or empty array throws when the
     /// value is cast.
     /// </summary>
-    public Tile(TileType t, object[] parameters)
+    public Tile(TileType t, params object[] parameters)
     {
         this.type = t;
         // EMPTY has no case, so its myGO stays null and nothing is spawned for it.
