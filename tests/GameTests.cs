@@ -155,9 +155,9 @@ public class GameTests {
 		Press("Right", "Left");
 		Assert.True(sound.isPlaying);
 		AssertAt(Only<PlayerControl>(), 5, 2);
-		Run(25);
+		Run(27);
 		Assert.Equal(1, SceneManager.GetActiveScene().buildIndex);
-		Run(4);
+		Run(2);
 		Assert.Equal(2, SceneManager.GetActiveScene().buildIndex);
 	}
 
