@@ -82,8 +82,8 @@ public class CreateLevel11 : LevelCreator {
 		levelMap[8, 8] = empty;
 		levelMap[8, 9] = new Tile(Tile.TileType.BUTTON, Identifier.Col.GREEN);
 
-		// (5,5) was set empty above. This later write turns it into the goal, given 0.
-		levelMap[5, 5] = new Tile(Tile.TileType.GOAL, 0);
+		// (5,5) was set empty above. This later write turns it into the goal, leading to level 12.
+		levelMap[5, 5] = new Tile(Tile.TileType.GOAL, 12);
 
 		levelMap[playerX, playerY] = empty;
 	}

@@ -58,13 +58,15 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void EveryLevelLoadsWithThePlayerAtItsStart() {
+	public void EveryLevelLoadsWithThePlayerAtItsStartAndItsGoalLeadingOn() {
 		int[,] starts = { { 1, 2 }, { 1, 1 }, { 1, 1 }, { 1, 1 }, { 1, 5 }, { 1, 1 }, { 1, 1 }, { 1, 2 }, { 1, 1 }, { 1, 1 }, { 8, 2 }, { 1, 9 } };
 		for(int level = 1; level <= 12; level++) {
 			LevelControl control = Load(level);
 			Assert.Equal(level, SceneManager.GetActiveScene().buildIndex);
 			AssertAt(Only<PlayerControl>(), starts[level - 1, 0], starts[level - 1, 1]);
 			Assert.IsType<PlayerControl>(control.GetAt(starts[level - 1, 0], starts[level - 1, 1]));
+			// Each goal leads to the next level, the last back to the menu.
+			Assert.Equal((level + 1) % 13, Only<GoalEntityScript>().nextLevel);
 		}
 	}
 
