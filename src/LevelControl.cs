@@ -91,7 +91,7 @@ public class LevelControl : MonoBehaviour {
 			full[x, y] = true;
 			// The wall flag is read from the prefab because the instance does not exist yet.
 			wall[x, y] = entitycmp.isWall;
-			GameObject entity = Instantiate(toAdd) as GameObject;
+			GameObject entity = Instantiate(toAdd);
 
 			entitycmp = entity.GetComponent<GameEntity>();
 
